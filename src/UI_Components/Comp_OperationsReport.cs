@@ -56,10 +56,10 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
 
         private void opsEntryGridView_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
-            if (e.Column.FieldName == KeyActivitiesSummary_OpsEntry.Name ||
-                e.Column.FieldName == Issues_OpsEntry.Name ||
-                e.Column.FieldName == Risks_OpsEntry.Name ||
-                e.Column.FieldName == ActionsMitigations_OpsEntry.Name)
+            if (e.Column.FieldName == KeyActivitiesSummary_OpsEntry.FieldName ||
+                e.Column.FieldName == Issues_OpsEntry.FieldName ||
+                e.Column.FieldName == Risks_OpsEntry.FieldName ||
+                e.Column.FieldName == ActionsMitigations_OpsEntry.FieldName)
             {
                 OperationsReport row = opsEntryGridView.GetRow(e.RowHandle) as OperationsReport;
                 if (row == null) return;
@@ -340,7 +340,7 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             // is shown. The invalid row stays in edit mode until it is corrected or cancelled.
             e.ExceptionMode = ExceptionMode.NoAction;
         }
-        private void ShowCustomErrorPanel(GridView gridView, string errorText)
+        internal static void ShowCustomErrorPanel(GridView gridView, string errorText)
         {
             DevExpress.XtraGrid.Views.Base.ErrorPanel errorPanel = new DevExpress.XtraGrid.Views.Base.ErrorPanel();
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo currentViewInfo = gridView.GetViewInfo() as DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo;

@@ -1,0 +1,221 @@
+// Stand-in for the DevExpress grid control: a WinForms DataGridView that shows MainView's columns
+// over the rows of DataSource, with the embedded navigator and an error panel below it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        internal readonly GridTable Grid = new GridTable();
+        private readonly Label errorPanel = new Label
+        {
+            Dock = DockStyle.Bottom,
+            ForeColor = Color.DarkRed,
+            BackColor = Color.MistyRose,
+            Padding = new Padding(4),
+            Visible = false
+        };
+        private BaseView mainView;
+        private object dataSource;
+
+        public GridControl()
+        {
+            EmbeddedNavigator = new ControlNavigator(this);
+            Controls.Add(Grid);
+            Controls.Add(errorPanel);
+            Controls.Add(EmbeddedNavigator);
+        }
+
+        public BaseView MainView
+        {
+            get => mainView;
+            set
+            {
+                mainView = value;
+                (value as GridView)?.Attach(this);
+            }
+        }
+
+        /// <summary>
+        /// Returns the very list that was set; the main view shows its rows.
+        /// </summary>
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                dataSource = value;
+                (mainView as GridView)?.Bind(value as IList ?? new ArrayList());
+            }
+        }
+
+        public bool UseEmbeddedNavigator { get => EmbeddedNavigator.Shown; set => EmbeddedNavigator.Shown = value; }
+
+        public ControlNavigator EmbeddedNavigator { get; }
+
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
+
+        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+
+        /// <summary>
+        /// Shows the text in the error panel below the rows; null hides the panel.
+        /// </summary>
+        internal void ShowError(string text)
+        {
+            errorPanel.Text = text;
+            errorPanel.Height = text == null ? 0 : TextRenderer.MeasureText(text, errorPanel.Font).Height + errorPanel.Padding.Vertical;
+            errorPanel.Visible = text != null;
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>
+    /// The rows' table. Esc on a row under edit, with no cell editor open, cancels the row's changes.
+    /// </summary>
+    internal class GridTable : DataGridView
+    {
+        internal GridView View;
+
+        public GridTable()
+        {
+            Dock = DockStyle.Fill;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            MultiSelect = false;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            BackgroundColor = SystemColors.Window;
+        }
+
+        private bool CancelRow(Keys key)
+        {
+            return key == Keys.Escape && !IsCurrentCellInEditMode && View != null && View.CancelRowEdit();
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            return CancelRow(keyData) || base.ProcessDialogKey(keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (CancelRow(e.KeyData))
+                e.Handled = true;
+            else
+                base.OnKeyDown(e);
+        }
+    }
+
+    public class NavigatorButton
+    {
+        private readonly ToolStripButton button;
+        private bool visible = true;
+
+        internal NavigatorButton(ToolStrip bar, string text, Action click)
+        {
+            button = new ToolStripButton(text);
+            button.Click += (s, e) => click();
+            bar.Items.Add(button);
+        }
+
+        public bool Visible { get => visible; set { visible = value; button.Visible = value; } }
+    }
+
+    public class NavigatorButtons
+    {
+        internal NavigatorButtons(ToolStrip bar, GridControl grid)
+        {
+            GridView view() => (GridView)grid.MainView;
+            Append = new NavigatorButton(bar, "Append", () => view().FocusedRowHandle = view().RowCount);
+            Remove = new NavigatorButton(bar, "Remove", () => view().DeleteFocusedRow());
+            Edit = new NavigatorButton(bar, "Edit", () => grid.Grid.BeginEdit(true));
+            EndEdit = new NavigatorButton(bar, "End Edit", () => view().EndRowEdit());
+            CancelEdit = new NavigatorButton(bar, "Cancel Edit", () => view().CancelRowEdit());
+        }
+
+        public NavigatorButton Append { get; }
+        public NavigatorButton Remove { get; }
+        public NavigatorButton Edit { get; }
+        public NavigatorButton CancelEdit { get; }
+        public NavigatorButton EndEdit { get; }
+    }
+
+    /// <summary>
+    /// A tool bar below the rows; its buttons take no focus from the rows.
+    /// </summary>
+    public class ControlNavigator : ToolStrip
+    {
+        private bool shown;
+
+        internal ControlNavigator(GridControl grid)
+        {
+            Dock = DockStyle.Bottom;
+            GripStyle = ToolStripGripStyle.Hidden;
+            Buttons = new NavigatorButtons(this, grid);
+            Visible = false;
+        }
+
+        public NavigatorButtons Buttons { get; }
+
+        internal bool Shown { get => shown; set { shown = value; Visible = value; } }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public DefaultBoolean ImmediateUpdateRowPosition { get; set; }
+    }
+
+    public class GridColumn
+    {
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        public string FieldName { get; set; }
+        public bool Visible { get; set; }
+        public int VisibleIndex { get; set; } = -1;
+        public int Width { get; set; }
+        public int MaxWidth { get; set; }
+        public RepositoryItem ColumnEdit { get; set; }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+    }
+
+    public class GridColumnCollection : List<GridColumn>
+    {
+        /// <summary>
+        /// The column bound to this field, or null when there is none.
+        /// </summary>
+        public GridColumn this[string fieldName] => Find(column => column.FieldName == fieldName);
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, DevExpress.Data.ColumnSortOrder sortOrder)
+        {
+            Column = column;
+            SortOrder = sortOrder;
+        }
+
+        public GridColumn Column { get; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; }
+    }
+}
