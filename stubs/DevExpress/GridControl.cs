@@ -30,6 +30,8 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             EmbeddedNavigator = new ControlNavigator(this);
+            // A binding context of its own: a parent's new context would move the current cell.
+            Grid.BindingContext = new BindingContext();
             Controls.Add(Grid);
             Controls.Add(errorPanel);
             Controls.Add(EmbeddedNavigator);
@@ -86,7 +88,7 @@ namespace DevExpress.XtraGrid
     }
 
     /// <summary>
-    /// The rows' table. Esc on a row under edit, with no cell editor open, cancels the row's changes.
+    /// The rows' table, with the keys and focus changes that commit or cancel a row's edit.
     /// </summary>
     internal class GridTable : DataGridView
     {
@@ -102,22 +104,43 @@ namespace DevExpress.XtraGrid
             BackgroundColor = SystemColors.Window;
         }
 
-        private bool CancelRow(Keys key)
+        internal bool EditorChanged => IsCurrentCellInEditMode
+            && Convert.ToString(((IDataGridViewEditingControl)EditingControl).EditingControlFormattedValue) != Convert.ToString(CurrentCell.FormattedValue);
+
+        /// <summary>
+        /// Leaving the grid commits the row under edit; an invalid row stays under edit.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
         {
-            return key == Keys.Escape && !IsCurrentCellInEditMode && View != null && View.CancelRowEdit();
+            base.OnValidating(e);
+            e.Cancel = View != null && !(EndEdit() && View.EndRowEdit());
         }
 
-        protected override bool ProcessDialogKey(Keys keyData)
+        /// <summary>
+        /// Moving to another row ends the cell edit and commits the row left; an invalid row keeps
+        /// the current cell where it is.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
-            return CancelRow(keyData) || base.ProcessDialogKey(keyData);
+            if (View != null && CurrentCell != null && rowIndex != CurrentCell.RowIndex && !(EndEdit() && View.EndRowEdit()))
+                return false;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
-        protected override void OnKeyDown(KeyEventArgs e)
+        /// <summary>
+        /// Esc with no change pending in the open cell editor cancels the row's changes. Down or
+        /// Enter in the new item row under edit commits it and moves to the next new item row.
+        /// </summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
-            if (CancelRow(e.KeyData))
-                e.Handled = true;
-            else
-                base.OnKeyDown(e);
+            if (View != null && e.KeyCode == Keys.Escape && !EditorChanged && View.CancelRowEdit())
+                return true;
+            if (View != null && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter) && View.InNewItemRow && EndEdit() && View.EndRowEdit())
+            {
+                CurrentCell = this[CurrentCell.ColumnIndex, RowCount - 1];
+                return true;
+            }
+            return base.ProcessDataGridViewKey(e);
         }
     }
 

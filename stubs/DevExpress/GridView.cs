@@ -190,6 +190,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int RowCount => rows.Count;
 
+        internal bool InNewItemRow => newRow != null && editHandle == rows.Count;
+
         public int FocusedRowHandle
         {
             get => Grid.CurrentCell?.RowIndex ?? -1;
@@ -212,7 +214,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellBeginEdit += (s, e) => BeginRowEdit(e.RowIndex);
             grid.CellValidating += OnCellValidating;
             grid.CellEndEdit += (s, e) => RefreshRow(e.RowIndex);
-            grid.RowValidating += (s, e) => e.Cancel = !busy && e.RowIndex == editHandle && !EndRowEdit();
             grid.CurrentCellChanged += (s, e) => { if (!busy) CheckFocusedRow(false); };
             grid.CellFormatting += OnCellFormatting;
             grid.EditingControlShowing += OnEditingControlShowing;
@@ -285,23 +286,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     cells.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
                 Grid.Columns.Add(cells);
                 if (lookUp != null)
-                {
-                    var comboColumn = (DataGridViewComboBoxColumn)cells;
-                    ApplyLookUp(comboColumn, lookUp);
-                    lookUp.Changed += () =>
-                    {
-                        ApplyLookUp(comboColumn, lookUp);
-                        RefreshRows();
-                    };
-                }
+                    lookUp.Changed += RefreshRows;
             }
-        }
-
-        private static void ApplyLookUp(DataGridViewComboBoxColumn cells, RepositoryItemLookUpEdit lookUp)
-        {
-            cells.DisplayMember = lookUp.DisplayMember;
-            cells.ValueMember = lookUp.ValueMember;
-            cells.DataSource = lookUp.DataSource;
         }
 
         private static object GetValue(object row, string field)
@@ -426,6 +412,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(GetRow(handle)));
         }
 
+        /// <summary>
+        /// Starts the row's edit when its first cell editor opens or its first value changes; in the
+        /// new item row the new object is made then.
+        /// </summary>
         private void BeginRowEdit(int handle)
         {
             if (busy || handle == editHandle)
@@ -442,8 +432,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (busy || !Grid.IsCurrentCellInEditMode || !Grid.IsCurrentCellDirty)
+            // An edit that leaves the cell's text as it was changes nothing.
+            if (busy || !Grid.EditorChanged)
                 return;
+            BeginRowEdit(e.RowIndex);
             var column = (GridColumn)Grid.Columns[e.ColumnIndex].Tag;
             var args = new BaseContainerValidateEditorEventArgs(null);
             if (column.ColumnEdit is RepositoryItemLookUpEdit lookUp)
@@ -492,7 +484,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// </summary>
         internal bool EndRowEdit()
         {
-            if (editHandle < 0)
+            if (busy || editHandle < 0)
                 return true;
             if (!modified)
             {
@@ -533,6 +525,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (editHandle < 0)
                 return false;
+            DropEditorChange();
             int handle = editHandle;
             editHandle = -1;
             (GetRow(handle) as IEditableObject)?.CancelEdit();
@@ -542,6 +535,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             ClearErrors(handle);
             RefreshRow(handle);
             return true;
+        }
+
+        /// <summary>
+        /// Closes the open cell editor without keeping its change.
+        /// </summary>
+        private void DropEditorChange()
+        {
+            if (!Grid.IsCurrentCellInEditMode)
+                return;
+            Grid.CancelEdit();
+            Grid.EndEdit();
         }
 
         private void ClearErrors(int handle)
@@ -559,8 +563,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void DeleteFocusedRow()
         {
             int handle = FocusedRowHandle;
-            if (Grid.IsCurrentCellInEditMode)
-                Grid.CancelEdit();
+            DropEditorChange();
             if (handle == rows.Count)
                 CancelRowEdit();
             if (handle < 0 || handle >= rows.Count)
@@ -606,12 +609,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (lookUpEditor != null)
                 lookUpEditor.SelectedIndexChanged -= OnLookUpChanged;
             lookUpEditor = e.Control as ComboBox;
-            if (lookUpEditor != null)
-                lookUpEditor.SelectedIndexChanged += OnLookUpChanged;
+            if (lookUpEditor == null)
+                return;
+            // The drop-down lists the lookup's items as they are now and shows the cell's item.
+            var lookUp = (RepositoryItemLookUpEdit)FocusedColumn.ColumnEdit;
+            lookUpEditor.Items.Clear();
+            lookUpEditor.DisplayMember = lookUp.DisplayMember;
+            if (lookUp.DataSource is IEnumerable items)
+                lookUpEditor.Items.AddRange(items.Cast<object>().ToArray());
+            lookUpEditor.SelectedItem = lookUp.ItemFor(GetValue(GetRow(FocusedRowHandle), FocusedColumn.FieldName));
+            lookUpEditor.SelectedIndexChanged += OnLookUpChanged;
         }
 
         private void OnLookUpChanged(object sender, EventArgs e)
         {
+            BeginRowEdit(FocusedRowHandle);
             (FocusedColumn?.ColumnEdit as RepositoryItemLookUpEdit)?.RaiseEditValueChanged(new LookUpEdit(lookUpEditor));
         }
     }

@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+
+namespace NorvaVik.Apps.Weekly_Reports.Tests
+{
+    /// <summary>
+    /// Shows a screen in a form of its own and works its grids as a user does: through the cells,
+    /// their editors and the navigator.
+    /// </summary>
+    public abstract class ScreenTest : TestDatabase
+    {
+        protected readonly Form Window = new Form { Width = 1100, Height = 750 };
+
+        protected T Show<T>(T screen) where T : Control
+        {
+            screen.Dock = DockStyle.Fill;
+            Window.Controls.Add(screen);
+            Window.Show();
+            Application.DoEvents();
+            return screen;
+        }
+
+        protected static IEnumerable<Control> All(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        protected static DataGridView Table(Control root, string gridName)
+        {
+            return All(root).OfType<GridControl>().Single(g => g.Name == gridName).Controls.OfType<DataGridView>().Single();
+        }
+
+        protected static DataGridViewCell Cell(DataGridView table, int row, string caption)
+        {
+            return table[table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == caption).Index, row];
+        }
+
+        /// <summary>Types the text into the cell and ends the edit; false when the grid refused it.</summary>
+        protected static bool Type(DataGridView table, int row, string caption, string text)
+        {
+            table.CurrentCell = Cell(table, row, caption);
+            table.BeginEdit(true);
+            table.EditingControl.Text = text;
+            return table.EndEdit();
+        }
+
+        /// <summary>Picks the item shown as this text in the cell's drop-down.</summary>
+        protected static bool Choose(DataGridView table, int row, string caption, string text)
+        {
+            table.CurrentCell = Cell(table, row, caption);
+            table.BeginEdit(true);
+            var dropDown = (ComboBox)table.EditingControl;
+            dropDown.SelectedIndex = dropDown.FindStringExact(text);
+            return table.EndEdit();
+        }
+
+        /// <summary>Moves to another row, which commits the row left; false when it was refused.</summary>
+        protected static bool MoveTo(DataGridView table, int row)
+        {
+            var left = table.CurrentCell.RowIndex;
+            try
+            {
+                table.CurrentCell = table[table.CurrentCell.ColumnIndex, row];
+            }
+            catch (System.InvalidOperationException)
+            {
+            }
+            Application.DoEvents();
+            return table.CurrentCell.RowIndex != left;
+        }
+
+        /// <summary>Delivers a key press to the grid as the keyboard does.</summary>
+        protected static void Press(DataGridView table, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(table, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
+        protected static void Remove(Control root, string gridName)
+        {
+            All(root).OfType<GridControl>().Single(g => g.Name == gridName).Controls.OfType<ToolStrip>().Single()
+                .Items.Cast<ToolStripItem>().Single(i => i.Text == "Remove").PerformClick();
+        }
+
+        protected static string ErrorPanel(Control root, string gridName)
+        {
+            var panel = All(root).OfType<GridControl>().Single(g => g.Name == gridName).Controls.OfType<Label>().Single();
+            return panel.Visible ? panel.Text : null;
+        }
+
+        public override void Dispose()
+        {
+            Window.Dispose();
+            base.Dispose();
+        }
+    }
+}
