@@ -104,8 +104,7 @@ namespace DevExpress.XtraGrid
             BackgroundColor = SystemColors.Window;
         }
 
-        internal bool EditorChanged => IsCurrentCellInEditMode
-            && Convert.ToString(((IDataGridViewEditingControl)EditingControl).EditingControlFormattedValue) != Convert.ToString(CurrentCell.FormattedValue);
+        internal bool EditorChanged => IsCurrentCellInEditMode && EditingControl.Text != Convert.ToString(CurrentCell.FormattedValue);
 
         /// <summary>
         /// Leaving the grid commits the row under edit; an invalid row stays under edit.

@@ -217,7 +217,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CurrentCellChanged += (s, e) => { if (!busy) CheckFocusedRow(false); };
             grid.CellFormatting += OnCellFormatting;
             grid.EditingControlShowing += OnEditingControlShowing;
-            grid.DataError += (s, e) => e.ThrowException = false;
         }
 
         internal void Bind(IList source)
@@ -328,8 +327,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     continue;
                 var column = (GridColumn)cells.Tag;
                 var value = GetValue(row, column.FieldName);
-                if (column.ColumnEdit is RepositoryItemLookUpEdit lookUp && lookUp.ItemFor(value) == null)
-                    value = null;
+                // A lookup cell holds the text of its item; the row object holds the item's value.
+                if (column.ColumnEdit is RepositoryItemLookUpEdit lookUp)
+                    value = lookUp.DisplayText(value);
                 Grid[cells.Index, handle].Value = value;
             }
         }
@@ -591,11 +591,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
             var column = (GridColumn)Grid.Columns[e.ColumnIndex].Tag;
-            if (column.ColumnEdit is RepositoryItemLookUpEdit lookUp)
-            {
-                e.Value = lookUp.DisplayText(e.Value);
-                e.FormattingApplied = true;
-            }
             if (RowCellStyle == null)
                 return;
             var args = new RowCellStyleEventArgs(e.RowIndex, column);

@@ -142,7 +142,7 @@ namespace DevExpress.XtraEditors.Repository
 
         internal object ValueOf(object item)
         {
-            return item == null ? null : TypeDescriptor.GetProperties(item)[ValueMember]?.GetValue(item);
+            return item == null || ValueMember == null ? null : TypeDescriptor.GetProperties(item)[ValueMember]?.GetValue(item);
         }
 
         internal object ItemFor(object value)

@@ -9,15 +9,6 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
 {
     public class RepositoryTests : TestDatabase
     {
-        private static Client AddClient(string name, int countryId)
-        {
-            var repository = new ClientRepository();
-            var client = new Client { ClientName = name, CountryID = countryId };
-            repository.SetGUID(client);
-            client.Id = repository.Insert(client);
-            return client;
-        }
-
         private static OperationsReport AddReport(int clientId, int weekId)
         {
             var repository = new OperationsReportingRepository();

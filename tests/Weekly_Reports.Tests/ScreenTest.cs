@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
+using NorvaVik.Apps.Weekly_Reports.UI_Components;
 
 namespace NorvaVik.Apps.Weekly_Reports.Tests
 {
@@ -20,6 +21,22 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
             Window.Show();
             Application.DoEvents();
             return screen;
+        }
+
+        /// <summary>The main window's content, as the program's start shows it.</summary>
+        protected Comp_OperationsReportContainer OpenContainer()
+        {
+            var container = Show(new Comp_OperationsReportContainer());
+            container.tableLayoutPanel1.Visible = true;
+            Application.DoEvents();
+            return container;
+        }
+
+        protected void SelectTab(string text)
+        {
+            var page = All(Window).OfType<TabPage>().Single(p => p.Text == text);
+            ((TabControl)page.Parent).SelectedTab = page;
+            Application.DoEvents();
         }
 
         protected static IEnumerable<Control> All(Control root)

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using NorvaVik.Apps.Weekly_Reports.Data;
+using NorvaVik.Apps.Weekly_Reports.Models;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -21,6 +22,15 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AccessApps", "CALTETIA OPS Weekly Report - V1.0.sql"),
                 Path.Combine(folder, "Weekly.sql"));
             DbConnection._connStr = DbConnection.GetAccessConnectionString(Path.Combine(folder, "Weekly.accdb"));
+        }
+
+        protected static Client AddClient(string name, int countryId)
+        {
+            var repository = new ClientRepository();
+            var client = new Client { ClientName = name, CountryID = countryId };
+            repository.SetGUID(client);
+            client.Id = repository.Insert(client);
+            return client;
         }
 
         public virtual void Dispose()
