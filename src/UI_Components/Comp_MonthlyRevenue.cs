@@ -46,7 +46,6 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             MonthlyGridControl.DataSource = binding;
 
             fillMonthlyGridControl_Client(new ClientRepository().GetAll());
-            monthlyGridView.BestFitColumns();
 
             clientRepositoryItemLookUpEdit1.EditValueChanged += ClientLookUpChanged;
         }

@@ -211,7 +211,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             gridControl = control;
             var grid = control.Grid;
             grid.View = this;
-            grid.CellBeginEdit += (s, e) => BeginRowEdit(e.RowIndex);
             grid.CellValidating += OnCellValidating;
             grid.CellEndEdit += (s, e) => RefreshRow(e.RowIndex);
             grid.CurrentCellChanged += (s, e) => { if (!busy) CheckFocusedRow(false); };
@@ -385,7 +384,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (DataGridViewColumn cells in Grid.Columns)
             {
                 var column = (GridColumn)cells.Tag;
-                int best = Math.Max(cells.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true), cells.MinimumWidth);
+                int best = Math.Max(cells.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true),
+                    cells.GetPreferredWidth(DataGridViewAutoSizeColumnMode.ColumnHeader, true));
                 if (column.MaxWidth > 0)
                     cells.Width = Math.Min(best, column.MaxWidth);
                 else
@@ -413,8 +413,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>
-        /// Starts the row's edit when its first cell editor opens or its first value changes; in the
-        /// new item row the new object is made then.
+        /// Starts the row's edit when its first value changes; in the new item row the new object
+        /// is made then.
         /// </summary>
         private void BeginRowEdit(int handle)
         {
