@@ -61,12 +61,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class InvalidRowExceptionEventArgs : EventArgs
     {
-        public InvalidRowExceptionEventArgs(string errorText)
-        {
-            ErrorText = errorText;
-        }
-
-        public string ErrorText { get; }
         public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
     }
 
@@ -362,11 +356,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             var row = Grid.CurrentRow;
             if (row == null)
                 return;
-            var cells = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
             if (column == null)
                 row.ErrorText = errorText;
-            else if (cells != null)
-                row.Cells[cells.Index].ErrorText = errorText;
+            else
+                foreach (DataGridViewColumn cells in Grid.Columns)
+                    if (cells.Tag == column)
+                        row.Cells[cells.Index].ErrorText = errorText;
         }
 
         public void SelectRow(int rowHandle)
@@ -497,7 +492,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             ValidateRow?.Invoke(this, args);
             if (!args.Valid)
             {
-                var exception = new InvalidRowExceptionEventArgs(args.ErrorText);
+                var exception = new InvalidRowExceptionEventArgs();
                 InvalidRowException?.Invoke(this, exception);
                 if (exception.ExceptionMode == ExceptionMode.DisplayError)
                     MessageBox.Show(args.ErrorText, "Invalid row");
@@ -588,12 +583,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            if (RowCellStyle == null || e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
-            var column = (GridColumn)Grid.Columns[e.ColumnIndex].Tag;
-            if (RowCellStyle == null)
-                return;
-            var args = new RowCellStyleEventArgs(e.RowIndex, column);
+            var args = new RowCellStyleEventArgs(e.RowIndex, (GridColumn)Grid.Columns[e.ColumnIndex].Tag);
             RowCellStyle(this, args);
             if (!args.Appearance.BackColor.IsEmpty)
                 e.CellStyle.BackColor = args.Appearance.BackColor;
