@@ -129,9 +129,15 @@ namespace DevExpress.XtraGrid
         /// <summary>
         /// Esc with no change pending in the open cell editor cancels the row's changes. Down or
         /// Enter in the new item row under edit commits it and moves to the next new item row.
+        /// Shift+Enter in a memo cell's editor starts a new line.
         /// </summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            if (e.KeyData == (Keys.Enter | Keys.Shift) && EditingControl is TextBox memo && memo.Multiline)
+            {
+                memo.SelectedText = Environment.NewLine;
+                return true;
+            }
             if (View != null && e.KeyCode == Keys.Escape && !EditorChanged && View.CancelRowEdit())
                 return true;
             if (View != null && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter) && View.InNewItemRow && EndEdit() && View.EndRowEdit())

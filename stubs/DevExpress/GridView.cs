@@ -254,8 +254,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (Grid.ColumnCount > 0)
                 return;
             Grid.EditMode = OptionsBehavior.EditorShowMode == EditorShowMode.Click ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
-            if (OptionsView.RowAutoHeight)
-                Grid.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             foreach (var column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 var lookUp = column.ColumnEdit as RepositoryItemLookUpEdit;
@@ -325,6 +323,22 @@ namespace DevExpress.XtraGrid.Views.Grid
                     value = lookUp.DisplayText(value);
                 Grid[cells.Index, handle].Value = value;
             }
+            if (OptionsView.RowAutoHeight)
+                FitRowHeight(handle);
+        }
+
+        /// <summary>
+        /// Makes the row tall enough for all lines of its cells' text.
+        /// </summary>
+        private void FitRowHeight(int handle)
+        {
+            int height = Grid.RowTemplate.Height;
+            foreach (DataGridViewColumn cells in Grid.Columns)
+            {
+                var text = Convert.ToString(Grid[cells.Index, handle].FormattedValue);
+                height = Math.Max(height, TextRenderer.MeasureText(text, Grid.Font, new Size(cells.Width, 0), TextFormatFlags.WordBreak).Height + 8);
+            }
+            Grid.Rows[handle].Height = height;
         }
 
         public object GetRow(int rowHandle)
@@ -593,6 +607,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            if (e.Control is TextBox text)
+                text.Multiline = FocusedColumn.ColumnEdit is RepositoryItemMemoEdit;
             if (lookUpEditor != null)
                 lookUpEditor.SelectedIndexChanged -= OnLookUpChanged;
             lookUpEditor = e.Control as ComboBox;
