@@ -583,9 +583,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (editHandle == handle)
                     editHandle = -1;
+                int column = Grid.CurrentCell.ColumnIndex;
+                Grid.CurrentCell = null;
                 list.Remove(rows[handle]);
                 rows.RemoveAt(handle);
                 Grid.Rows.RemoveAt(handle);
+                if (Grid.Rows.Count > 0)
+                    Grid.CurrentCell = Grid[column, Math.Min(handle, Grid.Rows.Count - 1)];
                 gridControl.ShowError(null);
             }
             finally
