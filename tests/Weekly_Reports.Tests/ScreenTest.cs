@@ -44,9 +44,14 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
             return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
+        private static GridControl Grid(Control root, string gridName)
+        {
+            return All(root).OfType<GridControl>().Single(g => g.Name == gridName);
+        }
+
         protected static DataGridView Table(Control root, string gridName)
         {
-            return All(root).OfType<GridControl>().Single(g => g.Name == gridName).Controls.OfType<DataGridView>().Single();
+            return Grid(root, gridName).Controls.OfType<DataGridView>().Single();
         }
 
         protected static DataGridViewCell Cell(DataGridView table, int row, string caption)
@@ -77,13 +82,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
         protected static bool MoveTo(DataGridView table, int row)
         {
             var left = table.CurrentCell.RowIndex;
-            try
-            {
-                table.CurrentCell = table[table.CurrentCell.ColumnIndex, row];
-            }
-            catch (System.InvalidOperationException)
-            {
-            }
+            table.CurrentCell = table[table.CurrentCell.ColumnIndex, row];
             Application.DoEvents();
             return table.CurrentCell.RowIndex != left;
         }
@@ -98,13 +97,13 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
 
         protected static void Remove(Control root, string gridName)
         {
-            All(root).OfType<GridControl>().Single(g => g.Name == gridName).Controls.OfType<ToolStrip>().Single()
+            Grid(root, gridName).Controls.OfType<ToolStrip>().Single()
                 .Items.Cast<ToolStripItem>().Single(i => i.Text == "Remove").PerformClick();
         }
 
         protected static string ErrorPanel(Control root, string gridName)
         {
-            var panel = All(root).OfType<GridControl>().Single(g => g.Name == gridName).Controls.OfType<Label>().Single();
+            var panel = Grid(root, gridName).Controls.OfType<Label>().Single();
             return panel.Visible ? panel.Text : null;
         }
 
