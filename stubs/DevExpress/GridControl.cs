@@ -104,6 +104,14 @@ namespace DevExpress.XtraGrid
             BackgroundColor = SystemColors.Window;
         }
 
+        /// <summary>
+        /// Ends the open cell edit and commits the row under edit; false when either is refused.
+        /// </summary>
+        internal bool CommitRow()
+        {
+            return View == null || (EndEdit() && View.EndRowEdit());
+        }
+
         internal bool EditorChanged => IsCurrentCellInEditMode && EditingControl.Text != Convert.ToString(CurrentCell.FormattedValue);
 
         /// <summary>
@@ -112,7 +120,7 @@ namespace DevExpress.XtraGrid
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
-            e.Cancel = View != null && !(EndEdit() && View.EndRowEdit());
+            e.Cancel = !CommitRow();
         }
 
         /// <summary>
@@ -121,7 +129,7 @@ namespace DevExpress.XtraGrid
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
-            if (View != null && CurrentCell != null && rowIndex != CurrentCell.RowIndex && !(EndEdit() && View.EndRowEdit()))
+            if (CurrentCell != null && rowIndex != CurrentCell.RowIndex && !CommitRow())
                 return false;
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
@@ -140,7 +148,7 @@ namespace DevExpress.XtraGrid
             }
             if (View != null && e.KeyCode == Keys.Escape && !EditorChanged && View.CancelRowEdit())
                 return true;
-            if (View != null && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter) && View.InNewItemRow && EndEdit() && View.EndRowEdit())
+            if (View != null && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter) && View.InNewItemRow && CommitRow())
             {
                 CurrentCell = this[CurrentCell.ColumnIndex, RowCount - 1];
                 return true;
@@ -172,7 +180,7 @@ namespace DevExpress.XtraGrid
             Append = new NavigatorButton(bar, "Append", () => view().FocusedRowHandle = view().RowCount);
             Remove = new NavigatorButton(bar, "Remove", () => view().DeleteFocusedRow());
             Edit = new NavigatorButton(bar, "Edit", () => grid.Grid.BeginEdit(true));
-            EndEdit = new NavigatorButton(bar, "End Edit", () => view().EndRowEdit());
+            EndEdit = new NavigatorButton(bar, "End Edit", () => grid.Grid.CommitRow());
             CancelEdit = new NavigatorButton(bar, "Cancel Edit", () => view().CancelRowEdit());
         }
 
