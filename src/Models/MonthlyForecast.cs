@@ -71,6 +71,8 @@ namespace NorvaVik.Apps.Weekly_Reports.Models
             Year = _backup.Year;
             ForecastedRevenue = _backup.ForecastedRevenue;
             Comments = _backup.Comments;
+            Budget_ABP = _backup.Budget_ABP;
+            Previous_Year_Actual_Revenue = _backup.Previous_Year_Actual_Revenue;
             ClientId = _backup.ClientId;
             _inEdit = false;
         }

@@ -40,6 +40,10 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
                 (stored.ClientName, stored.Month, stored.Year, stored.ForecastedRevenue, stored.Budget_ABP, stored.Previous_Year_Actual_Revenue, stored.Comments, stored.GUID));
             Assert.Equal("1,200.50", Cell(table, 0, "Budget ABP").FormattedValue);
 
+            Assert.True(Type(table, 0, "Budget ABP", "5"));
+            Press(table, Keys.Escape);
+            Assert.Equal("1,200.50", Cell(table, 0, "Budget ABP").FormattedValue);
+
             Assert.True(Type(table, 0, "Forecasted Revenue", "1500"));
             Assert.True(MoveTo(table, 1));
             Assert.Equal(1500.0, new MonthlyForecastRepository().GetAll().Single().ForecastedRevenue);
