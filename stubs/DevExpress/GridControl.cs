@@ -135,7 +135,8 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// Esc with no change pending in the open cell editor cancels the row's changes. Down or
+        /// Esc with no change pending in the open cell editor cancels the row's changes; with one
+        /// pending, it drops the change and the error the change raised. Down or
         /// Enter in the new item row under edit commits it and moves to the next new item row.
         /// Shift+Enter in a memo cell's editor starts a new line.
         /// </summary>
@@ -148,6 +149,11 @@ namespace DevExpress.XtraGrid
             }
             if (View != null && e.KeyCode == Keys.Escape && !EditorChanged && View.CancelRowEdit())
                 return true;
+            if (e.KeyCode == Keys.Escape && EditorChanged && CurrentCell.ErrorText != "")
+            {
+                CurrentCell.ErrorText = "";
+                ((GridControl)Parent).ShowError(null);
+            }
             if (View != null && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter) && View.InNewItemRow && CommitRow())
             {
                 CurrentCell = this[CurrentCell.ColumnIndex, RowCount - 1];

@@ -141,6 +141,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
+    /// <summary>
+    /// A text cell that commits its editor's text as it is: the view's Parse turns it into the
+    /// field's value, so a number cell's empty or mistyped text reaches ValidatingEditor too.
+    /// </summary>
+    internal class TextCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            return formattedValue;
+        }
+    }
+
     public class GridView : BaseView
     {
         private GridControl gridControl;
@@ -257,7 +269,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (var column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 var lookUp = column.ColumnEdit as RepositoryItemLookUpEdit;
-                DataGridViewColumn cells = lookUp != null ? new DataGridViewComboBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                DataGridViewColumn cells = lookUp != null ? new DataGridViewComboBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn { CellTemplate = new TextCell() };
                 cells.Tag = column;
                 cells.HeaderText = column.Caption;
                 cells.ReadOnly = !column.OptionsColumn.AllowEdit;

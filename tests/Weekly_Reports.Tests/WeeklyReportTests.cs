@@ -102,11 +102,15 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
             AddReport(fjord, week);
             var table = OpenReport();
 
+            Assert.False(Type(table, 0, "Actual Revenue", ""));
+            Assert.Equal("Actual Revenue is required", ErrorPanel(Window, "OpsEntryGridControl"));
+            Press(table, Keys.Escape);
+
             Assert.False(Type(table, 0, "Issues", ""));
             Assert.Equal("Issues is required", ErrorPanel(Window, "OpsEntryGridControl"));
             Press(table, Keys.Escape);
-            Press(table, Keys.Escape);
             Assert.Equal("None", Cell(table, 0, "Issues").Value);
+            Assert.Null(ErrorPanel(Window, "OpsEntryGridControl"));
 
             Assert.True(Choose(table, 1, "Client", "Acme"));
             Assert.True(Type(table, 1, "Key Activities Summary", "Audit"));
