@@ -9,7 +9,7 @@ CREATE TABLE Countries (
 CREATE TABLE [Clients List] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     [GUID] TEXT,
-    Title TEXT NOT NULL DEFAULT '',
+    Title TEXT,
     [Client Name] TEXT,
     Country INT
 );

@@ -119,7 +119,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
                             item = new Client
                             {
                                 Id = reader.GetInt32(0),
-                                Title = reader.GetString(1),
+                                Title = reader["Title"]?.ToString(),
                                 ClientName = reader.GetString(2),
                                 CountryID = reader.GetInt32(3),
                                 CountryName = reader.GetString(4)

@@ -19,8 +19,9 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
         }
 
         /// <summary>
-        /// The newer ACE provider is tried first. Any failure to open, including a missing or
-        /// locked file, moves on to the next provider and finally to the "not found" exception.
+        /// The newer ACE provider is tried first. A provider that is not registered moves on to the
+        /// next one and finally to the "not found" exception; any other failure to open, such as a
+        /// missing or locked file, is thrown as it is.
         /// </summary>
         public static string GetAccessConnectionString(string dbPath)
         {
@@ -47,7 +48,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
                         return connStr;
                     }
                 }
-                catch
+                catch (InvalidOperationException)
                 {
                 }
             }

@@ -47,7 +47,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
                             ReportWeek = new ReportWeek
                             {
                                 Id = (int)reader["Parent_Week_ID"],
-                                Title = reader["o.Title"]?.ToString(),
+                                Title = reader["w.Title"]?.ToString(),
                                 ReportDate = (System.DateTime)reader["Report Date"],
                                 WeekStartDate = (System.DateTime)reader["Week Start Date"],
                                 WeekEndDate = (System.DateTime)reader["Week End Date"]
@@ -98,7 +98,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
                             ReportWeek = new ReportWeek
                             {
                                 Id = (int)reader["Parent_Week_ID"],
-                                Title = reader["o.Title"]?.ToString(),
+                                Title = reader["w.Title"]?.ToString(),
                                 ReportDate = (System.DateTime)reader["Report Date"],
                                 WeekStartDate = (System.DateTime)reader["Week Start Date"],
                                 WeekEndDate = (System.DateTime)reader["Week End Date"]
@@ -150,7 +150,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
                             ReportWeek = new ReportWeek
                             {
                                 Id = (int)reader["Parent_Week_ID"],
-                                Title = reader["o.Title"]?.ToString(),
+                                Title = reader["w.Title"]?.ToString(),
                                 ReportDate = (System.DateTime)reader["Report Date"],
                                 WeekStartDate = (System.DateTime)reader["Week Start Date"],
                                 WeekEndDate = (System.DateTime)reader["Week End Date"]

@@ -26,12 +26,13 @@ namespace NorvaVik.Apps.Weekly_Reports.Models
         }
 
         /// <summary>
-        /// Copies name, country and GUID back from the BeginEdit snapshot; with no edit open it
+        /// Copies title, name, country and GUID back from the BeginEdit snapshot; with no edit open it
         /// does nothing.
         /// </summary>
         public void CancelEdit()
         {
             if (!_inEdit) return;
+            Title = _backup.Title;
             ClientName = _backup.ClientName;
             CountryID = _backup.CountryID;
             CountryName = _backup.CountryName;

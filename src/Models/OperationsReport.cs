@@ -56,6 +56,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Models
                 ClientName = _backup.ClientName;
                 CountryName = _backup.CountryName;
                 WeekId = _backup.WeekId;
+                ReportWeek = _backup.ReportWeek;
                 _inEdit = false;
             }
         }

@@ -286,35 +286,35 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             {
                 e.Valid = false;
                 e.ErrorText = "Client is required";
-                (this.opsEntryGridView).SetColumnError((this.gridView1).Columns[ClientName.Name], e.ErrorText);
+                (this.opsEntryGridView).SetColumnError(this.Client_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
             if ((row.KeyActivitiesSummary == "" || row.KeyActivitiesSummary == null))
             {
                 e.Valid = false;
                 e.ErrorText = "Key Activities Summary is required";
-                (this.opsEntryGridView).SetColumnError((this.gridView1).Columns[KeyActivitiesSummary_OpsEntry.Name], e.ErrorText);
+                (this.opsEntryGridView).SetColumnError(this.KeyActivitiesSummary_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
             if ((row.Issues == "" || row.Issues == null))
             {
                 e.Valid = false;
                 e.ErrorText = "Issues is required";
-                (this.opsEntryGridView).SetColumnError((this.gridView1).Columns[Issues_OpsEntry.Name], e.ErrorText);
+                (this.opsEntryGridView).SetColumnError(this.Issues_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
             if ((row.Risks == "" || row.Risks == null))
             {
                 e.Valid = false;
                 e.ErrorText = "Risks is required";
-                (this.opsEntryGridView).SetColumnError((this.gridView1).Columns[Risks_OpsEntry.Name], e.ErrorText);
+                (this.opsEntryGridView).SetColumnError(this.Risks_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
             if ((row.ActionsMitigations == "" || row.ActionsMitigations == null))
             {
                 e.Valid = false;
                 e.ErrorText = "Actions Mitigations is required";
-                (this.opsEntryGridView).SetColumnError((this.gridView1).Columns[ActionsMitigations_OpsEntry.Name], e.ErrorText);
+                (this.opsEntryGridView).SetColumnError(this.ActionsMitigations_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
             // The duplicate check runs against every row in the bound list, including the row

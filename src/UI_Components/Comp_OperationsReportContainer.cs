@@ -39,6 +39,7 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
         {
             var form = new Clients_Form();
             form.ShowDialog();
+            form.Dispose();
         }
     }
 }

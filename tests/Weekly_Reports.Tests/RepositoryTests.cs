@@ -64,8 +64,8 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
             Assert.Equal((report.Id, week.Id + "-" + acme.Id, 1250.5, "Audit", "None", "Low", "Monitor", ""),
                 (stored.Id, stored.GUID, stored.ActualRevenue, stored.KeyActivitiesSummary, stored.Issues, stored.Risks, stored.ActionsMitigations, stored.Comments));
             Assert.Equal(("Acme", "Finland", week.Id), (stored.ClientName, stored.CountryName, stored.WeekId));
-            Assert.Equal((week.WeekStartDate, week.WeekEndDate, week.ReportDate),
-                (stored.ReportWeek.WeekStartDate, stored.ReportWeek.WeekEndDate, stored.ReportWeek.ReportDate));
+            Assert.Equal((week.Title, week.WeekStartDate, week.WeekEndDate, week.ReportDate),
+                (stored.ReportWeek.Title, stored.ReportWeek.WeekStartDate, stored.ReportWeek.WeekEndDate, stored.ReportWeek.ReportDate));
             Assert.Equal(new[] { "Acme", "Fjord" }, repository.GetReportByWeek(week.Id).Select(r => r.ClientName).OrderBy(n => n));
             Assert.Equal(new[] { pastWeek.Id, week.Id }, repository.GetReportByClient(acme.Id).Select(r => r.WeekId).OrderBy(id => id));
 
@@ -155,11 +155,11 @@ namespace NorvaVik.Apps.Weekly_Reports.Tests
         }
 
         [Fact]
-        public void A_missing_database_gives_the_engine_message()
+        public void A_missing_database_gives_the_engine_message_that_names_the_file()
         {
             var missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "Weekly.accdb");
-            var error = Assert.Throws<Exception>(() => DbConnection.GetAccessConnectionString(missing));
-            Assert.Equal("Microsoft Access Database Engine not found. Please install Access Runtime.", error.Message);
+            var error = Assert.Throws<FileNotFoundException>(() => DbConnection.GetAccessConnectionString(missing));
+            Assert.Equal(missing, error.FileName);
         }
     }
 }
