@@ -26,8 +26,8 @@ namespace NorvaVik.Apps.Weekly_Reports.Models
         }
 
         /// <summary>
-        /// Copies title, name, country and GUID back from the BeginEdit snapshot; with no edit open it
-        /// does nothing.
+        /// Copies title, name, country and GUID back from the BeginEdit snapshot; with no edit open
+        /// it does nothing.
         /// </summary>
         public void CancelEdit()
         {
