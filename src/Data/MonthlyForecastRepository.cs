@@ -134,14 +134,14 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
         /// ClientId 7 gives "March-2024-7". Trim only strips the ends, so spaces inside Month or
         /// Year stay in the key.
         /// </summary>
-        private static string GenerateClientGuid(MonthlyForecast monthlyForecast)
+        private static string GenerateForecastGuid(MonthlyForecast monthlyForecast)
         {
             return (monthlyForecast.Month + "-" + monthlyForecast.Year + "-" + monthlyForecast.ClientId).Trim();
         }
 
         public void SetGUID(MonthlyForecast monthlyForecast)
         {
-            monthlyForecast.GUID = GenerateClientGuid(monthlyForecast);
+            monthlyForecast.GUID = GenerateForecastGuid(monthlyForecast);
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
         /// </summary>
         public static bool IsValidGUID(MonthlyForecast monthlyForecast, List<MonthlyForecast> monthlyForecastingList)
         {
-            var guid = GenerateClientGuid(monthlyForecast);
+            var guid = GenerateForecastGuid(monthlyForecast);
             foreach(var monthlyForecasting in monthlyForecastingList)
             {
                 if (monthlyForecasting.GUID == guid && monthlyForecasting.Id != monthlyForecast.Id)

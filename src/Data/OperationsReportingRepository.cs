@@ -249,14 +249,14 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
         /// The key is the week and client, e.g. WeekId 12 and ClientId 5 give "12-5", so only one
         /// report per client per week passes IsValidGUID.
         /// </summary>
-        private static string GenerateClientGuid(OperationsReport operationsReport)
+        private static string GenerateReportGuid(OperationsReport operationsReport)
         {
             return (operationsReport.WeekId + "-" + operationsReport.ClientId).Trim();
         }
 
         public void SetGUID(OperationsReport operationsReport)
         {
-            operationsReport.GUID = GenerateClientGuid(operationsReport);
+            operationsReport.GUID = GenerateReportGuid(operationsReport);
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
         /// </summary>
         public static bool IsValidGUID(OperationsReport operationsReport, List<OperationsReport> operationsReportingList)
         {
-            var guid = GenerateClientGuid(operationsReport);
+            var guid = GenerateReportGuid(operationsReport);
             foreach (var opsReport in operationsReportingList)
             {
                 if (opsReport.GUID == guid && opsReport.Id != operationsReport.Id)

@@ -29,7 +29,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Models
         /// </summary>
         public MonthlyForecast createEmptyObject()
         {
-            MonthlyForecast incident = new MonthlyForecast
+            MonthlyForecast forecast = new MonthlyForecast
             {
                 Id = 0,
                 ClientId = 0,
@@ -41,7 +41,7 @@ namespace NorvaVik.Apps.Weekly_Reports.Models
                 Month = "",
                 Year=""
             };
-            return incident;
+            return forecast;
         }
 
         private MonthlyForecast _backup;
