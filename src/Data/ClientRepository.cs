@@ -150,15 +150,12 @@ namespace NorvaVik.Apps.Weekly_Reports.Data
                     cmd.Parameters.AddWithValue("@p2", item.CountryID);
                     cmd.Parameters.AddWithValue("@p3", item.GUID);
 
-                    Debug.WriteLine(
-                            "INSERT INTO [Clients List] ([Client Name], Country, [GUID])" +
-                                        " VALUES (?, ?, ?)"
-                            );
+                    Debug.WriteLine(insert);
                     foreach (OleDbParameter param in cmd.Parameters)
                         Debug.WriteLine($"{param.Value} ({param.OleDbType})");
 
                     conn.Open();
-                    var result = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
                     // Reuses the open connection. If several rows share the GUID, ORDER BY ID DESC
                     // picks the highest ID.
