@@ -14,11 +14,11 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
     public partial class Comp_OperationsReport : UserControl
     {
         /// <summary>
-        /// historyOpened records whether past weeks have been loaded. zReportWeek holds the week
-        /// being reported, set on Load.
+        /// historyOpened records whether past weeks have been loaded. currentReportWeek holds the
+        /// week being reported, set on Load.
         /// </summary>
         private bool historyOpened = false;
-        private ReportWeek zReportWeek = null;
+        private ReportWeek currentReportWeek = null;
         public Comp_OperationsReport()
         {
             InitializeComponent();
@@ -28,7 +28,6 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             opsEntryGridView.InvalidRowException += opsEntryGridView_InvalidRowException;
             opsEntryGridView.RowUpdated += opsEntryGridView_RowUpdated;
             opsEntryGridView.RowDeleting += opsEntryGridView_RowDeleting;
-            opsEntryGridView.RowCellStyle += opsEntryGridView_RowCellStyle;
             opsEntryGridView.RowCellStyle += opsEntryGridView_RowCellStyle;
             opsEntryGridView.InitNewRow += opsEntryGridView_InitNewRow;
             historyGridView.FocusedRowObjectChanged += gridView1_FocusedRowObjectChanged;
@@ -44,14 +43,14 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             // The history grid is refreshed only after it has been loaded once. Otherwise the
             // first visit to the tab loads it anyway.
             if (historyOpened)
-                fillHistoryWeeksFillGridControl(new ReportWeekRepository().GetPastWeeks());
+                fillHistoryWeeksGridControl(new ReportWeekRepository().GetPastWeeks());
         }
         private void opsEntryGridView_InitNewRow(object sender, DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
         {
             GridView view = sender as GridView;
-            // Every new row is stamped with the current week's Id. zReportWeek is only set in
+            // Every new row is stamped with the current week's Id. currentReportWeek is only set in
             // Load, so rows must not be added before the control has loaded.
-            view.SetRowCellValue(e.RowHandle, WeekId_OpsEntry, zReportWeek.Id);
+            view.SetRowCellValue(e.RowHandle, WeekId_OpsEntry, currentReportWeek.Id);
         }
 
         private void opsEntryGridView_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
@@ -88,7 +87,7 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             // The current week drives both the header panel in the top row and the week Id given
             // to new entry rows.
             ReportWeek currentWeek = new ReportWeekRepository().GetCurrentWeek();
-            zReportWeek = currentWeek;
+            currentReportWeek = currentWeek;
             Comp_CurrentWeek comp = new Comp_CurrentWeek(currentWeek);
             comp.Dock = DockStyle.Fill;
             tableLayoutPanel1.Controls.Add(comp, 0, 0);
@@ -103,11 +102,9 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             OpsEntryGridControl.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
             fillOpsEntryGridControl(new OperationsReportingRepository().GetReportByWeek(currentWeek.Id), new ClientRepository().GetAll());
         }
-        private void fillHistoryWeeksFillGridControl(List<ReportWeek> reportWeeks)
+        private void fillHistoryWeeksGridControl(List<ReportWeek> reportWeeks)
         {
             BindingList<ReportWeek> binding = new BindingList<ReportWeek>(reportWeeks);
-            BindingSource source = new BindingSource();
-            source.DataSource = binding;
             historyWeeksGridControl1.DataSource = binding;
             GridView view = (GridView)historyWeeksGridControl1.MainView;
             // Weeks are sorted ascending by ReportDate, so the last handle is the newest week.
@@ -124,8 +121,6 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
         private void fillOpsHistoryGridControl(List<OperationsReport> operationsReport)
         {
             BindingList<OperationsReport> binding = new BindingList<OperationsReport>(operationsReport);
-            BindingSource source = new BindingSource();
-            source.DataSource = binding;
             opsHistoryGridControl.DataSource = binding;
 
             GridView view = (GridView)opsHistoryGridControl.MainView;
@@ -141,7 +136,7 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             if(e.Page.Name == reportsHistoryTabPage.Name && !historyOpened)
             {
                 historyOpened = true;
-                fillHistoryWeeksFillGridControl(new ReportWeekRepository().GetPastWeeks());
+                fillHistoryWeeksGridControl(new ReportWeekRepository().GetPastWeeks());
 
             }
         }
@@ -178,8 +173,6 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
         private void fillOpsEntryGridControl(List<OperationsReport> operationsReports, List<Client> clients)
         {
             BindingList<OperationsReport> binding = new BindingList<OperationsReport>(operationsReports);
-            BindingSource source = new BindingSource();
-            source.DataSource = binding;
             OpsEntryGridControl.DataSource = binding;
 
             fillOpsEntryGridControl_Client(clients);
@@ -199,7 +192,7 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             Client selectedClient = lookUpEdit.GetSelectedDataRow() as Client;
             if(selectedClient != null)
             {
-                int rowHandle = (opsEntryGridView.FocusedRowHandle);
+                int rowHandle = opsEntryGridView.FocusedRowHandle;
                 // The country is copied from the chosen client because the Country column cannot
                 // be edited.
                 opsEntryGridView.SetRowCellValue(rowHandle, Country_OpsEntry, selectedClient.CountryName);
@@ -286,35 +279,35 @@ namespace NorvaVik.Apps.Weekly_Reports.UI_Components
             {
                 e.Valid = false;
                 e.ErrorText = "Client is required";
-                (this.opsEntryGridView).SetColumnError(this.Client_OpsEntry, e.ErrorText);
+                this.opsEntryGridView.SetColumnError(this.Client_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
-            if ((row.KeyActivitiesSummary == "" || row.KeyActivitiesSummary == null))
+            if (row.KeyActivitiesSummary == "" || row.KeyActivitiesSummary == null)
             {
                 e.Valid = false;
                 e.ErrorText = "Key Activities Summary is required";
-                (this.opsEntryGridView).SetColumnError(this.KeyActivitiesSummary_OpsEntry, e.ErrorText);
+                this.opsEntryGridView.SetColumnError(this.KeyActivitiesSummary_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
-            if ((row.Issues == "" || row.Issues == null))
+            if (row.Issues == "" || row.Issues == null)
             {
                 e.Valid = false;
                 e.ErrorText = "Issues is required";
-                (this.opsEntryGridView).SetColumnError(this.Issues_OpsEntry, e.ErrorText);
+                this.opsEntryGridView.SetColumnError(this.Issues_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
-            if ((row.Risks == "" || row.Risks == null))
+            if (row.Risks == "" || row.Risks == null)
             {
                 e.Valid = false;
                 e.ErrorText = "Risks is required";
-                (this.opsEntryGridView).SetColumnError(this.Risks_OpsEntry, e.ErrorText);
+                this.opsEntryGridView.SetColumnError(this.Risks_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
-            if ((row.ActionsMitigations == "" || row.ActionsMitigations == null))
+            if (row.ActionsMitigations == "" || row.ActionsMitigations == null)
             {
                 e.Valid = false;
                 e.ErrorText = "Actions Mitigations is required";
-                (this.opsEntryGridView).SetColumnError(this.ActionsMitigations_OpsEntry, e.ErrorText);
+                this.opsEntryGridView.SetColumnError(this.ActionsMitigations_OpsEntry, e.ErrorText);
                 errorText = errorText + e.ErrorText + "\n";
             }
             // The duplicate check runs against every row in the bound list, including the row
